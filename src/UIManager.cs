@@ -12,6 +12,8 @@ public class UIManager : MonoBehaviour
 	{
 		generalShare = transform.gameObject.GetComponent<GeneralShare> ();
 		Admob.instance.ShowInterstialCounter();
+		if (statusText != null)
+			statusText.text = ((string[])typeof(StatusData).GetField (StatusData.statusTopicsName [GLOBALS.currentCategory]).GetValue (null)) [GLOBALS.currentMsgIndex];
 	}
 	
 	// Update is called once per frame
