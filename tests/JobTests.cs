@@ -123,4 +123,64 @@ public class JobTests
         Match shown = Assert.Single(Regex.Matches(output, @"Interstitial ad shown at count (\d+)"));
         Assert.Equal(0, int.Parse(shown.Groups[1].Value) % 3);
     }
+
+    const string storeAddress = "https://play.google.com/store/apps/details?id=";
+
+    static string OpenSadFifth()
+    {
+        Player.Start();
+        Press("Start");
+        Press("Sad");
+        return Output(() => Player.Enter("5"));
+    }
+
+    [Fact]
+    public void OpeningAMessageShowsItOnTheStatusScreen()
+    {
+        string output = OpenSadFifth();
+        Assert.Contains("msg4", output);
+        Assert.Equal(4, GLOBALS.currentMsgIndex);
+        Assert.Equal(3, Application.loadedLevel);
+        Assert.Equal(StatusData.Sad[4], Find<UIManager>().statusText.text);
+    }
+
+    [Fact]
+    public void CopyPutsTheMessageOnTheClipboardAndShowsThePanelForASecond()
+    {
+        OpenSadFifth();
+        Press("Copy");
+        Assert.Equal(StatusData.Sad[4], UniClipboard.GetText());
+        GameObject panel = Find<UIManager>().textCopyedPanel;
+        Assert.True(panel.activeSelf);
+        Player.Enter("");
+        Assert.True(panel.activeSelf);
+        Player.Enter("");
+        Assert.False(panel.activeSelf);
+    }
+
+    [Fact]
+    public void ShareHandsOnTheMessageWithThePromotionLine()
+    {
+        OpenSadFifth();
+        string output = Output(() => Press("Share"));
+        Assert.StartsWith("shareText: " + StatusData.Sad[4] + "\n \n ", output);
+        Assert.Contains(storeAddress, output);
+    }
+
+    [Fact]
+    public void ShareAppHandsOnThePromotionBody()
+    {
+        Player.Start();
+        string output = Output(() => Press("Share app"));
+        Assert.StartsWith("shareText: ", output);
+        Assert.Contains(storeAddress, output);
+    }
+
+    [Fact]
+    public void RateUsOpensTheStoreAddress()
+    {
+        Player.Start();
+        string output = Output(() => Press("Rate us"));
+        Assert.StartsWith("OpenURL: " + storeAddress, output);
+    }
 }
