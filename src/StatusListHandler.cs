@@ -19,7 +19,7 @@ public class StatusListHandler : MonoBehaviour
 	/// Height given to each message in the list. For example, 12 messages give a content height of
 	/// 12 * 500 = 6000.
 	/// </summary>
-	int diffrance =500;
+	int messageHeight =500;
 
 	void Awake()
 	{		
@@ -51,7 +51,7 @@ public class StatusListHandler : MonoBehaviour
 		content = transform.gameObject;
 		// The x of 0 leaves the width to the anchors. Only the height grows with the message
 		// count.
-		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Valentine_Day.Length * diffrance);
+		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Valentine_Day.Length * messageHeight);
 
 		for (int i = 0; i < StatusData.Valentine_Day.Length; i++) 
 		{
@@ -76,7 +76,7 @@ public class StatusListHandler : MonoBehaviour
 	void SetStatusListView1()
 	{
 		content = transform.gameObject;
-		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Life.Length * diffrance);
+		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Life.Length * messageHeight);
 
 		for (int i = 0; i < StatusData.Life.Length; i++) 
 		{
@@ -96,7 +96,7 @@ public class StatusListHandler : MonoBehaviour
 	void SetStatusListView2()
 	{
 		content = transform.gameObject;
-		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Love.Length * diffrance);
+		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Love.Length * messageHeight);
 
 		for (int i = 0; i < StatusData.Love.Length; i++) 
 		{
@@ -116,7 +116,7 @@ public class StatusListHandler : MonoBehaviour
 	void SetStatusListView3()
 	{
 		content = transform.gameObject;
-		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Attitude.Length * diffrance);
+		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Attitude.Length * messageHeight);
 
 		for (int i = 0; i < StatusData.Attitude.Length; i++) 
 		{
@@ -136,7 +136,7 @@ public class StatusListHandler : MonoBehaviour
 	void SetStatusListView4()
 	{
 		content = transform.gameObject;
-		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Sad.Length * diffrance);
+		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Sad.Length * messageHeight);
 
 		for (int i = 0; i < StatusData.Sad.Length; i++) 
 		{
@@ -156,7 +156,7 @@ public class StatusListHandler : MonoBehaviour
 	void SetStatusListView5()
 	{
 		content = transform.gameObject;
-		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Angry.Length * diffrance);
+		content.GetComponent<RectTransform> ().sizeDelta = new Vector2 (0, StatusData.Angry.Length * messageHeight);
 
 		for (int i = 0; i < StatusData.Angry.Length; i++) 
 		{
