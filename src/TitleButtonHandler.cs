@@ -23,9 +23,9 @@ public class TitleButtonHandler : MonoBehaviour
 	}
 
 
-	public void OnLoadSubStatusData (int arg)
+	public void OnLoadSubStatusData (int category)
 	{
-		GLOBALS.currentCategory = arg;
+		GLOBALS.currentCategory = category;
 		Application.LoadLevel (2);
 	}
 
