@@ -43,7 +43,7 @@ public class StatusListHandler : MonoBehaviour
 	{
 		// The method name is built at run time. A category with no matching method, such as 6,
 		// runs nothing, so the list stays empty.
-		Invoke ("SetStatusListView" + GLOBALS.currentCategory+ string.Empty, 0.05f);
+		Invoke ("SetStatusListView" + GLOBALS.currentCategory, 0.05f);
 	}
 
 	void SetStatusListView0()

@@ -40,7 +40,7 @@ public class UIManager : MonoBehaviour
 
 	public void Copytext()
 	{
-		UniClipboard.SetText(statusText.text.ToString());
+		UniClipboard.SetText(statusText.text);
 		Invoke ("TextCopyedOn" , 0.1f);
 	}
 
